@@ -9,6 +9,11 @@ public class chAdsRevive : MonoBehaviour
     public static chAdsRevive instance = null;
 	public InfiniteRunner.PlayAnimationEvent anim;
 
+	void Awake()
+	{
+		instance = this;
+	}
+
     public void ShowAd()
     {
 		// Calls the current Android activity's showAd method through JNI; AndroidJavaClass only

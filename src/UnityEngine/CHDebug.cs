@@ -13,37 +13,37 @@ namespace UnityEngine
         [Conditional("CH_LOGS_ON")]
         public static void Log(object message)
         {
-            
+            Debug.Log(message);
         }
 
         [Conditional("CH_LOGS_ON")]
         public static void Log(object message, Object context)
         {
-            
+            Debug.Log(message, context);
         }
 
         [Conditional("CH_LOGS_ON")]
 		public static void LogError(object message)
         {
-            
+            Debug.LogError(message);
         }
 
         [Conditional("CH_LOGS_ON")]
 		public static void LogError(object message, Object context)
         {
-            
+            Debug.LogError(message, context);
         }
 
         [Conditional("CH_LOGS_ON")]
 		public static void LogWarning(object message)
         {
-            
+            Debug.LogWarning(message);
         }
 
         [Conditional("CH_LOGS_ON")]
 		public static void LogWarning(object message, Object context)
         {
-            
+            Debug.LogWarning(message, context);
         }
     }
 }
