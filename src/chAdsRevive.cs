@@ -18,8 +18,8 @@ public class chAdsRevive : MonoBehaviour
     {
 		// Calls the current Android activity's showAd method through JNI; AndroidJavaClass only
 		// works in an Android player.
-		AndroidJavaClass UnityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-		AndroidJavaObject currentActivity = UnityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
+		using AndroidJavaClass UnityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		using AndroidJavaObject currentActivity = UnityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
 		currentActivity.Call("showAd");
     }
 

@@ -82,13 +82,15 @@ namespace UnityEngine
 		public static void LogWarning(object message, Object context = null) => Log("Warning: " + message);
 	}
 
-	public class AndroidJavaObject
+	public class AndroidJavaObject : IDisposable
 	{
 		public string name;
 
 		public T GetStatic<T>(string fieldName) => (T)(object)new AndroidJavaObject { name = name + "." + fieldName };
 
 		public void Call(string methodName, params object[] args) => Console.WriteLine("Java call: " + name + "." + methodName);
+
+		public void Dispose() { }
 	}
 
 	public class AndroidJavaClass : AndroidJavaObject
